@@ -1,0 +1,6 @@
+/// <summary>
+/// The event that a DataEventHandlerFunction receives from the platform plug-ins.
+/// </summary>
+public class CEvent
+{
+}
