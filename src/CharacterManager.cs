@@ -63,11 +63,11 @@ public class CharacterManager : MonoBehaviour
 
     bool ScriptsGood()
     {
-        // Returns true when any one of the four references already targets the active character,
-        // so ScriptsSetup rewires only when none do.
-        if (PowerupManager.instance.playerManager == this.ActiveCharacter ||
-            LevelManager.instance.playerManager == this.ActiveCharacter ||
-            InputManager.instance.playerManager == this.ActiveCharacter ||
+        // Returns true only when all four references already target the active character, so
+        // ScriptsSetup rewires all four otherwise.
+        if (PowerupManager.instance.playerManager == this.ActiveCharacter &&
+            LevelManager.instance.playerManager == this.ActiveCharacter &&
+            InputManager.instance.playerManager == this.ActiveCharacter &&
             Follow.instance.target == ActiveCharacter.transform)
         {
             return true;

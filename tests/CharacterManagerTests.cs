@@ -13,9 +13,9 @@ public class CharacterManagerTests
         return component;
     }
 
-    // The level: GameManager and the four managers awake first, then the CharacterManager with the four
-    // riders.
-    static CharacterManager Level(string rider)
+    // The level: GameManager and the four managers awake first, then the CharacterManager with the
+    // four riders. `before` runs in between, as the scene's own settings would.
+    static CharacterManager Level(string rider, System.Action<CharacterManager> before = null)
     {
         Awaken<GameManager>().Character = rider;
         Awaken<PowerupManager>();
@@ -25,6 +25,7 @@ public class CharacterManagerTests
         CharacterManager manager = new GameObject("CharacterManager").AddComponent<CharacterManager>();
         manager.Characters = Riders.Select(name => new GameObject(name)).ToList();
         manager.Characters.ForEach(character => character.AddComponent<PlayerManager>());
+        before?.Invoke(manager);
         manager.gameObject.SendMessage("Awake");
         return manager;
     }
@@ -44,5 +45,13 @@ public class CharacterManagerTests
 
         Assert.Equal(new[] { false, false, true, false }, manager.Characters.Select(c => c.activeSelf));
         AssertWiredTo(manager.Characters[2].GetComponent<PlayerManager>());
+    }
+
+    [Fact]
+    public void CameraAlreadyOnTheRiderStillWiresTheManagers()
+    {
+        CharacterManager manager = Level("Max", m => Follow.instance.target = m.Characters[3].transform);
+
+        AssertWiredTo(manager.Characters[3].GetComponent<PlayerManager>());
     }
 }
