@@ -9,9 +9,9 @@ public class BoardSelectionTests
     {
         BoardSelection selection = new GameObject("BoardSelection").AddComponent<BoardSelection>();
         selection.index = index;
-        selection.Boards = Enumerable.Range(0, 4).Select(i => new GameObject("Board" + i)).ToArray();
-        selection.Speeds = Enumerable.Range(0, 4).Select(i => new GameObject("Speed" + i)).ToArray();
-        selection.Names = Enumerable.Range(0, 4).Select(i => new GameObject("Name" + i)).ToArray();
+        selection.Boards = Row("Board");
+        selection.Speeds = Row("Speed");
+        selection.Names = Row("Name");
         selection.completeMissionsText = new GameObject("CompleteMissionsText");
         if (locked >= 0)
         {
@@ -20,6 +20,8 @@ public class BoardSelectionTests
         selection.gameObject.SendMessage("Awake");
         return selection;
     }
+
+    static GameObject[] Row(string kind) => Enumerable.Range(0, 4).Select(i => new GameObject(kind + i)).ToArray();
 
     static void AssertShows(BoardSelection selection, int index)
     {
