@@ -27,7 +27,7 @@ public class BoardSelectionTests
     {
         foreach (GameObject[] row in new[] { selection.Boards, selection.Speeds, selection.Names })
         {
-            Assert.Equal(new[] { index }, Enumerable.Range(0, 4).Where(i => row[i].activeSelf));
+            Assert.Equal(new[] { index }, Enumerable.Range(0, row.Length).Where(i => row[i].activeSelf));
         }
         Assert.Same(selection.Boards[index], selection.ActiveBoard);
     }

@@ -32,12 +32,12 @@ public class CharacterHandlerTests
         handler.gameObject.SendMessage("Update");
     }
 
-    static int[] Shown(GameObject[] panels) => Enumerable.Range(0, 4).Where(i => panels[i].activeSelf).ToArray();
+    static int[] Shown(GameObject[] panels) => Enumerable.Range(0, panels.Length).Where(i => panels[i].activeSelf).ToArray();
 
     [Fact]
     public void UpdateShowsOnlyTheActiveRidersPanels()
     {
-        for (int rider = 0; rider < 4; rider++)
+        for (int rider = 0; rider < Riders.Length; rider++)
         {
             Show(Riders[rider]);
 
